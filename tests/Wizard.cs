@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using JalleLix;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace JalleLix.Tests
+{
+	/// <summary>
+	/// A dbx_Form shown as Main shows it, whose handlers the tests call as the form wires them.
+	/// A watcher thread answers each message box the form opens (under Mono a MessageBoxForm in
+	/// Application.OpenForms) with Answer and records its text in Boxes.
+	/// </summary>
+	public sealed class Wizard : IDisposable
+	{
+		public readonly dbx_Form Form = new dbx_Form();
+		public readonly List<string> Boxes = new List<string>();
+		public volatile DialogResult Answer = DialogResult.Yes;
+		readonly HashSet<Form> answered = new HashSet<Form>();
+		readonly Thread watcher;
+		volatile bool closing;
+
+		public Wizard()
+		{
+			watcher = new Thread(Watch) { IsBackground = true };
+			watcher.Start();
+			Form.Show();
+		}
+
+		void Watch()
+		{
+			while(!closing)
+			{
+				try
+				{
+					foreach(Form box in Application.OpenForms.Cast<Form>().ToList())
+					{
+						if(box.GetType().Name != "MessageBoxForm" || answered.Contains(box) || !box.IsHandleCreated)
+							continue;
+						lock(Boxes)
+							Boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+						answered.Add(box);
+						DialogResult answer = Answer;
+						box.BeginInvoke((MethodInvoker)delegate { box.DialogResult = answer; });
+					}
+				}
+				catch(InvalidOperationException) {}
+				Thread.Sleep(20);
+			}
+		}
+
+		public void Click(string handler)
+		{
+			typeof(dbx_Form).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { null, EventArgs.Empty });
+		}
+
+		public T Get<T>(string member)
+		{
+			return (T)typeof(dbx_Form).GetField(member, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
+		}
+
+		public void Set(string member, object value)
+		{
+			typeof(dbx_Form).GetField(member, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(Form, value);
+		}
+
+		/// <summary>Pumps the form's messages until the condition holds, for 20 seconds at most.</summary>
+		public void WaitFor(Func<bool> condition)
+		{
+			DateTime end = DateTime.Now.AddSeconds(20);
+			while(!condition())
+			{
+				Assert.True(DateTime.Now < end, "timed out");
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		public void WaitForBox(string text)
+		{
+			WaitFor(delegate { lock(Boxes) return Boxes.Exists(delegate(string s) { return s.StartsWith(text); }); });
+		}
+
+		public void Dispose()
+		{
+			Answer = DialogResult.Yes;
+			Form.Dispose();
+			GC.SuppressFinalize(Form);
+			closing = true;
+		}
+	}
+}
