@@ -1816,7 +1816,7 @@ namespace JalleLix
 			try
 			{
 
-				string[] DBxFilesInsideFolder = Directory.GetFiles(SourceFolderPath,"*.DBX");
+				string[] DBxFilesInsideFolder = Directory.GetFiles(SourceFolderPath,"*.dbx");
 		
 				foreach(string DbxFile in DBxFilesInsideFolder)
 				{
@@ -2650,7 +2650,7 @@ namespace JalleLix
 					{
 						CurrentPosition = progressBarcontrol.Maximum;
 					}
-					progressBarcontrol.Value = CurrentPosition;
+					this.Invoke(new ProgressDelegate(SetProgress),new object[]{CurrentPosition});
 				}
 
 				// This adds this file's final scan position, so the next file's progress continues
@@ -2703,6 +2703,14 @@ namespace JalleLix
 				MessageBox.Show("7"+ex.Message.ToString());
 			}
 			FlagStopRepair = false;
+		}
+
+		delegate void ProgressDelegate(int Value);
+
+		// The progress bar is set on the UI thread, which owns it.
+		private void SetProgress(int Value)
+		{
+			progressBarcontrol.Value = Value;
 		}
 
 		//in case string break into different block of dbx file
@@ -2961,7 +2969,8 @@ namespace JalleLix
 						// the demo limit, so the total shown can exceed the number of .eml files.
 						RecoveredMessages++;
 						DemoRecoveredMessages++;
-					if(DemoRecoveredMessages < 4)
+					// The count has just gone up, so the files of the first three messages close at 2, 3 and 4.
+					if(DemoRecoveredMessages < 5)
 					{
 						fs.Close();
 					}

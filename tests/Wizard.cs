@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -40,12 +42,15 @@ namespace JalleLix.Tests
 				{
 					foreach(Form box in Application.OpenForms.Cast<Form>().ToList())
 					{
-						if(box.GetType().Name != "MessageBoxForm" || answered.Contains(box) || !box.IsHandleCreated)
+						// A file or folder dialog is cancelled; the tests set what it would give.
+						bool dialog = box.GetType().Name == "DialogForm";
+						if(!dialog && box.GetType().Name != "MessageBoxForm" || answered.Contains(box) || !box.IsHandleCreated)
 							continue;
-						lock(Boxes)
-							Boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+						if(!dialog)
+							lock(Boxes)
+								Boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
 						answered.Add(box);
-						DialogResult answer = Answer;
+						DialogResult answer = dialog ? DialogResult.Cancel : Answer;
 						box.BeginInvoke((MethodInvoker)delegate { box.DialogResult = answer; });
 					}
 				}
@@ -84,6 +89,36 @@ namespace JalleLix.Tests
 		public void WaitForBox(string text)
 		{
 			WaitFor(delegate { lock(Boxes) return Boxes.Exists(delegate(string s) { return s.StartsWith(text); }); });
+		}
+
+		/// <summary>Start page, Select dbx, the files an open-file dialog or a folder's scan gives, Next.</summary>
+		public void SelectFiles(params string[] files)
+		{
+			Click("btn_main_select_file_Click");
+			Get<ArrayList>("SourceFileName").AddRange(files);
+			Click("btn_next_Click");
+		}
+
+		/// <summary>What the folder dialog gives, then the scan that btn_select_folder_Click starts.</summary>
+		public void SelectFolder(string folder)
+		{
+			Click("btn_main_select_file_Click");
+			Get<Button>("btn_select_folder").DialogResult = DialogResult.OK;
+			Set("SourceFolderPath", folder);
+			Set("FolderName", new DirectoryInfo(folder).Name);
+			Form.ThreadStopGetDBXFiles();
+		}
+
+		/// <summary>Sets the destination a folder dialog gives, then repairs and answers every box.</summary>
+		public void Repair(string destination)
+		{
+			Set("DestinationPath", destination);
+			Set("DestinationPathDuplicate", destination);
+			lock(Boxes)
+				Boxes.Clear();
+			Click("btn_repair_Click");
+			WaitForBox("Recovered Successfully");
+			WaitFor(delegate { return !Get<Thread>("MessageTrackThread").IsAlive; });
 		}
 
 		public void Dispose()
