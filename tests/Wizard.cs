@@ -106,7 +106,16 @@ namespace JalleLix.Tests
 			Get<Button>("btn_select_folder").DialogResult = DialogResult.OK;
 			Set("SourceFolderPath", folder);
 			Set("FolderName", new DirectoryInfo(folder).Name);
+			Get<ArrayList>("SourceFileName").Clear();
+			Get<Button>("btn_next").Enabled = false;
 			Form.ThreadStopGetDBXFiles();
+		}
+
+		/// <summary>Search, then pumps messages until ThreadSearchFinished shows the Search button again.</summary>
+		public void Search()
+		{
+			Click("btn_search_Click");
+			WaitFor(delegate { return Get<Button>("btn_search").Visible; });
 		}
 
 		/// <summary>Sets the destination a folder dialog gives, then repairs and answers every box.</summary>
