@@ -77,8 +77,8 @@ namespace JalleLix.Tests
 				Thread repair = wizard.Get<Thread>("MessageTrackThread");
 				wizard.WaitFor(delegate { return !repair.IsAlive; });
 				Assert.Equal(new[] { "Are you sure to stop current process ?" }, wizard.Boxes);
-				Assert.True(wizard.Get<Button>("btn_repair").Visible);
-				Assert.False(wizard.Get<Button>("btn_repair_stop").Visible);
+				Assert.True(wizard.Shown("btn_repair"));
+				Assert.False(wizard.Shown("btn_repair_stop"));
 			}
 		}
 

@@ -15,7 +15,7 @@ namespace JalleLix.Tests
 				select.BackgroundImage = null;
 				wizard.Click("btn_main_select_file_MouseEnter");
 				Assert.NotNull(select.BackgroundImage);
-				Assert.True(wizard.Get<Panel>("panel_main_select").Visible);
+				Assert.True(wizard.Shown("panel_main_select"));
 			}
 		}
 

@@ -23,7 +23,7 @@ namespace JalleLix.Tests
 		public readonly dbx_Form Form = new dbx_Form();
 		public readonly List<string> Boxes = new List<string>();
 		public volatile DialogResult Answer = DialogResult.Yes;
-		readonly HashSet<Form> answered = new HashSet<Form>();
+		readonly HashSet<Form> seen = new HashSet<Form>();
 		readonly Thread watcher;
 		volatile bool closing;
 
@@ -32,6 +32,9 @@ namespace JalleLix.Tests
 			watcher = new Thread(Watch) { IsBackground = true };
 			watcher.Start();
 			Form.Show();
+			// Hidden once loaded: under Mono, GDI+ breaks when the test thread paints the form while
+			// a worker thread of the form paints a message box.
+			Form.Hide();
 		}
 
 		void Watch()
@@ -44,17 +47,17 @@ namespace JalleLix.Tests
 					{
 						// A file or folder dialog is cancelled; the tests set what it would give.
 						bool dialog = box.GetType().Name == "DialogForm";
-						if(!dialog && box.GetType().Name != "MessageBoxForm" || answered.Contains(box) || !box.IsHandleCreated)
+						if(!dialog && box.GetType().Name != "MessageBoxForm" || !box.IsHandleCreated)
 							continue;
-						if(!dialog)
+						if(!dialog && seen.Add(box))
 							lock(Boxes)
 								Boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-						answered.Add(box);
+						// Answered on every pass until it closes: an answer that comes before its loop starts is lost.
 						DialogResult answer = dialog ? DialogResult.Cancel : Answer;
 						box.BeginInvoke((MethodInvoker)delegate { box.DialogResult = answer; });
 					}
 				}
-				catch(InvalidOperationException) {}
+				catch(Exception) {}
 				Thread.Sleep(20);
 			}
 		}
@@ -67,6 +70,12 @@ namespace JalleLix.Tests
 		public T Get<T>(string member)
 		{
 			return (T)typeof(dbx_Form).GetField(member, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
+		}
+
+		/// <summary>Whether the form shows the control once it is shown again: its own Visible flag.</summary>
+		public bool Shown(string control)
+		{
+			return (bool)typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Get<Control>(control));
 		}
 
 		public void Set(string member, object value)
@@ -115,7 +124,7 @@ namespace JalleLix.Tests
 		public void Search()
 		{
 			Click("btn_search_Click");
-			WaitFor(delegate { return Get<Button>("btn_search").Visible; });
+			WaitFor(delegate { return Shown("btn_search"); });
 		}
 
 		/// <summary>Sets the destination a folder dialog gives, then repairs and answers every box.</summary>

@@ -19,11 +19,11 @@ namespace JalleLix.Tests
 			{
 				wizard.SelectFiles();
 				Assert.Equal(new[] { "Please select a source file or folder" }, wizard.Boxes);
-				Assert.False(wizard.Get<Panel>("panel_repair").Visible);
+				Assert.False(wizard.Shown("panel_repair"));
 				wizard.Get<ArrayList>("SourceFileName").Add(source);
 				wizard.Click("btn_next_Click");
-				Assert.True(wizard.Get<Panel>("panel_repair").Visible);
-				Assert.False(wizard.Get<Button>("btn_next").Visible);
+				Assert.True(wizard.Shown("panel_repair"));
+				Assert.False(wizard.Shown("btn_next"));
 			}
 		}
 
@@ -95,24 +95,30 @@ namespace JalleLix.Tests
 			{
 				wizard.SelectFiles(source);
 				wizard.Click("btn_back_Click");
-				Assert.False(wizard.Get<Panel>("panel_repair").Visible);
-				Assert.True(wizard.Get<Panel>("panel_select").Visible);
+				Assert.False(wizard.Shown("panel_repair"));
+				Assert.True(wizard.Shown("panel_select"));
 				wizard.Click("btn_back_Click");
-				Assert.False(wizard.Get<Panel>("panel_select").Visible);
+				Assert.False(wizard.Shown("panel_select"));
 				Assert.Equal(0, wizard.Get<int>("SelectButton"));
 			}
+			string tree = Dbx.TempFolder();
+			for(int i = 0; i < 1000; i++)
+				Directory.CreateDirectory(Path.Combine(tree, i.ToString()));
 			using(Wizard wizard = new Wizard())
 			{
 				wizard.Click("btn_main_search_file_Click");
 				ComboBox drive = wizard.Get<ComboBox>("cmb_drive");
-				drive.SelectedIndex = drive.Items.Add("/");
+				drive.SelectedIndex = drive.Items.Add(tree);
 				wizard.Get<RadioButton>("rdBtn_search_auto").Checked = true;
 				wizard.Click("btn_search_Click");
 				Thread search = wizard.Get<Thread>("ThreadSearch");
 				Assert.True(search.IsAlive);
 				wizard.Click("btn_back_Click");
 				wizard.WaitFor(delegate { return !search.IsAlive; });
-				Assert.False(wizard.Get<Panel>("panel_search").Visible);
+				Application.DoEvents();
+				// An ended search would have put "File Not Found" in the list.
+				Assert.Empty(wizard.Get<CheckedListBox>("listBox_search_result").Items);
+				Assert.False(wizard.Shown("panel_search"));
 				Assert.Equal(0, wizard.Get<int>("SearchButton"));
 			}
 		}
@@ -122,6 +128,7 @@ namespace JalleLix.Tests
 		{
 			using(Wizard wizard = new Wizard())
 			{
+				wizard.Form.Show();
 				wizard.Answer = DialogResult.No;
 				wizard.Form.Close();
 				Assert.Equal(new[] { "Do you really want to exit ?" }, wizard.Boxes);
