@@ -2556,10 +2556,9 @@ namespace JalleLix
 					uint ToRunthewholeBuffer = 0;
 						
 					FlagIncrease =0;
-					// Each 4-byte window starting at offsets 0 through 504 of the 512-byte buffer
-					// is tested. Windows do not overlap, so a keyword starting after offset 504 is
-					// not matched in this block.
-					for(ToRunthewholeBuffer = 0 ;ToRunthewholeBuffer <=504; ToRunthewholeBuffer++)
+					// Each 4-byte window starting at offsets 0 through 508 of the 512-byte buffer
+					// is tested. A "Subject:" label cut at the end of the buffer is checked below.
+					for(ToRunthewholeBuffer = 0 ;ToRunthewholeBuffer <=508; ToRunthewholeBuffer++)
 					{
 						Array.Copy(m_pbytFileBuffer,ToRunthewholeBuffer,chrFile,0,4);
 						stBuffer = new string(chrFile);
@@ -2631,7 +2630,12 @@ namespace JalleLix
 						{
 							m_RestStringAtAnotherBlock(stHalfString,m_dwStartPosition);
 						}
-					
+
+						// A message recovered here moved m_dwStartPosition past it, as in the loop.
+						if(FlagIncrease ==1)
+						{
+							m_dwStartPosition = m_dwStartPosition-512;
+						}
 					}
 				
 					m_pbytFileBuffer = null;

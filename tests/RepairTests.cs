@@ -83,6 +83,35 @@ namespace JalleLix.Tests
 		}
 
 		/// <summary>
+		/// The scan reads 512-byte windows from 0x25C0. In Edge.dbx a message's "From" starts at
+		/// offset 505 of the first window, its block at an offset no backward search tries. In
+		/// Split.dbx the first window ends with "Sub" of a message's "Subject:", and a second
+		/// message follows right after the first one's block.
+		/// </summary>
+		[Fact]
+		public void KeywordsAtTheEndOfAWindowAreFound()
+		{
+			string folder = Dbx.TempFolder();
+			List<byte> edge = new List<byte>(new byte[0x25C0 + 505 - 16]);
+			Dbx.Block(edge, (uint)edge.Count, Encoding.ASCII.GetBytes(Dbx.Message(1)), 0, 0);
+			File.WriteAllBytes(Path.Combine(folder, "Edge.dbx"), edge.ToArray());
+			List<byte> split = new List<byte>(new byte[0x2620]);
+			string first = "Date: x\r\n" + new string('x', 509 - 0x60 - 16 - 11) + "\r\nSubject: Split\r\n\r\nBody\r\n";
+			Dbx.Block(split, 0x2620, Encoding.ASCII.GetBytes(first), 0, 0);
+			Dbx.Block(split, 0x2830, Encoding.ASCII.GetBytes(Dbx.Message(2)), 0, 0);
+			File.WriteAllBytes(Path.Combine(folder, "Split.dbx"), split.ToArray());
+			using(Wizard wizard = new Wizard())
+			{
+				wizard.SelectFiles(Path.Combine(folder, "Edge.dbx"), Path.Combine(folder, "Split.dbx"));
+				wizard.Repair(folder);
+				Assert.Equal("3", wizard.Get<RichTextBox>("txt_repairing_file").Text.Trim());
+			}
+			Assert.Equal(Dbx.Message(1), File.ReadAllText(Path.Combine(folder, "Edge.dbx Recovered", " Hello 11.EML")));
+			Assert.Equal(first, File.ReadAllText(Path.Combine(folder, "Split.dbx Recovered", " Split1.EML")));
+			Assert.Equal(Dbx.Message(2), File.ReadAllText(Path.Combine(folder, "Split.dbx Recovered", " Hello 22.EML")));
+		}
+
+		/// <summary>
 		/// One message whose block's next offset is the block itself, with a subject that holds
 		/// characters a file name may not: the chain ends, the name gets "_", and a second run into
 		/// the same destination writes to a folder with the file's index appended.
