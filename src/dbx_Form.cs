@@ -177,13 +177,11 @@ namespace JalleLix
 		}
 
 		/// <summary>
-		/// Closing the form asks for confirmation here, and components and the base form are
-		/// disposed only when the user answers Yes. A Yes also asks the repair thread to stop at
-		/// its next window and aborts a running search.
+		/// Closing the form asks for confirmation here, and a No cancels the close. A Yes also asks
+		/// the repair thread to stop at its next window and aborts a running search.
 		/// </summary>
-		protected override void Dispose( bool disposing )
+		protected override void OnClosing( CancelEventArgs e )
 		{
-			int flagc = 0;
 			try
 			{
 				DialogResult dr = MessageBox.Show("Do you really want to exit ?","Lumenworks DBX Data Recovery",MessageBoxButtons.YesNo ,MessageBoxIcon.Information); 
@@ -192,7 +190,6 @@ namespace JalleLix
 				{
 					case DialogResult.Yes :
 					{
-						flagc = 1;
 						FlagStopRepair = true;
 						try
 						{
@@ -208,6 +205,7 @@ namespace JalleLix
 					}
 					case DialogResult.No :
 					{
+						e.Cancel = true;
 						break;
 					}
 				}
@@ -217,18 +215,19 @@ namespace JalleLix
 			{
 				MessageBox.Show(ex.Message.ToString());
 			}
-			if(flagc==1)
+			base.OnClosing( e );
+		}
+
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
 			{
-				flagc=0;
-				if( disposing )
+				if(components != null)
 				{
-					if(components != null)
-					{
-						components.Dispose();
-					}
+					components.Dispose();
 				}
-				base.Dispose( disposing );
 			}
+			base.Dispose( disposing );
 		}
 
 		#region Windows Form Designer generated code

@@ -124,18 +124,22 @@ namespace JalleLix.Tests
 		}
 
 		[Fact]
-		public void ClosingAsksAndOnlyYesDisposes()
+		public void ClosingAsksAndOnlyYesClosesAndDisposes()
 		{
 			using(Wizard wizard = new Wizard())
 			{
+				int closed = 0;
+				wizard.Form.Closed += delegate { closed++; };
 				wizard.Form.Show();
 				wizard.Answer = DialogResult.No;
 				wizard.Form.Close();
 				Assert.Equal(new[] { "Do you really want to exit ?" }, wizard.Boxes);
+				Assert.Equal(0, closed);
 				Assert.False(wizard.Form.IsDisposed);
 				Assert.True(wizard.Form.Visible);
 				wizard.Answer = DialogResult.Yes;
 				wizard.Form.Close();
+				Assert.Equal(1, closed);
 				Assert.True(wizard.Form.IsDisposed);
 			}
 		}
