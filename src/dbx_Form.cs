@@ -201,6 +201,12 @@ namespace JalleLix
 						}
 						catch(NullReferenceException){}
 						catch(ThreadAbortException){}					
+						// The repair and the folder scan end on their own and reach the form through
+						// Invoke as they end, so the form goes on handling its messages until then.
+						while(MessageTrackThread != null && MessageTrackThread.IsAlive || ThreadGetDBXFiles != null && ThreadGetDBXFiles.IsAlive)
+						{
+							Application.DoEvents();
+						}
 						break;
 					}
 					case DialogResult.No :
@@ -1800,15 +1806,20 @@ namespace JalleLix
 
 		public void StopThread()
 		{
-			if(SourceFileName.Count <1)
+			// The scan runs on ThreadGetDBXFiles; its end is shown on the UI thread, which owns the
+			// controls.
+			this.Invoke((MethodInvoker)delegate
 			{
-				MessageBox.Show("No dbx file inside selected folder","Information",MessageBoxButtons.OK ,MessageBoxIcon.Information);
-				btn_select_folder.DialogResult=DialogResult.No;
-			}
+				if(SourceFileName.Count <1)
+				{
+					MessageBox.Show("No dbx file inside selected folder","Information",MessageBoxButtons.OK ,MessageBoxIcon.Information);
+					btn_select_folder.DialogResult=DialogResult.No;
+				}
 
-			// Next stays disabled while the folder is being scanned, so the repair step cannot
-			// start with a partial list.
-			btn_next.Enabled=true;
+				// Next stays disabled while the folder is being scanned, so the repair step cannot
+				// start with a partial list.
+				btn_next.Enabled=true;
+			});
 		}
 		public void GetDBXFiles()
 		{			
@@ -1835,7 +1846,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("7"+ex.Message.ToString());
+				ShowMessage("7"+ex.Message.ToString());
 			}
 
 		}
@@ -2053,12 +2064,16 @@ namespace JalleLix
 			try
 			{
 				string[] DBxFilesInsideFolder = Directory.GetFiles(Searchpath,SearchPattern);
-				this.lbl_track_searching.Text=Searchpath;
-		
-				foreach(string DbxFile in DBxFilesInsideFolder)
+				// The search runs on ThreadSearch; the controls are set on the UI thread, which owns them.
+				this.Invoke((MethodInvoker)delegate
 				{
-					this.listBox_search_result.Items.Add(DbxFile);
-				}
+					this.lbl_track_searching.Text=Searchpath;
+		
+					foreach(string DbxFile in DBxFilesInsideFolder)
+					{
+						this.listBox_search_result.Items.Add(DbxFile);
+					}
+				});
 
 				string[] Subfolders = Directory.GetDirectories(Searchpath);
 
@@ -2072,7 +2087,7 @@ namespace JalleLix
 			catch(ThreadAbortException){}
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				ShowMessage(ex.Message.ToString());
 			}
 		}
 		
@@ -2204,10 +2219,15 @@ namespace JalleLix
 			lPart100  = 0;
 			RecoveredMessages =0;
 			DemoRecoveredMessages=1;
-			this.lbl_files_to_be_repaired_static.Text = "No. of file(s) being repaired :";
-			this.lbl_repairing_file_static.Text = "Current file :";
 			int Temp = SourceFileName.Count;
-			this.lbl_files_to_be_repaired.Text = Temp.ToString();
+			// The repair runs on MessageTrackThread; the controls are set on the UI thread, which
+			// owns them.
+			this.Invoke((MethodInvoker)delegate
+			{
+				this.lbl_files_to_be_repaired_static.Text = "No. of file(s) being repaired :";
+				this.lbl_repairing_file_static.Text = "Current file :";
+				this.lbl_files_to_be_repaired.Text = Temp.ToString();
+			});
 			if(btn_select_folder.DialogResult == DialogResult.OK)
 			{
 				CountBytes=0;		
@@ -2225,7 +2245,7 @@ namespace JalleLix
 					// scanned.
 					if(Directory.Exists(DestinationPath))
 					{
-						MessageBox.Show("Destination folder already exist");
+						ShowMessage("Destination folder already exist");
 					}
 					else
 					{
@@ -2241,21 +2261,27 @@ namespace JalleLix
 						// 200,000 and lPart100 2000.
 						lPart100 = (long) lFileSize/100;
 
-						progressBarcontrol.Minimum = 0;
-						progressBarcontrol.Maximum = 100;
+						this.Invoke((MethodInvoker)delegate
+						{
+							progressBarcontrol.Minimum = 0;
+							progressBarcontrol.Maximum = 100;
 
-						this.lbl_select_destination.Visible = false;
-						this.progressBarcontrol.Visible=true;
-						this.btn_repair.Visible=false;
-						this.btn_repair_stop.Visible=true;
+							this.lbl_select_destination.Visible = false;
+							this.progressBarcontrol.Visible=true;
+							this.btn_repair.Visible=false;
+							this.btn_repair_stop.Visible=true;
+						});
 
 						for(int i=0;i<=SourceFileCount-1;i++)
 						{
 							try
 							{
-								lbl_files_to_be_repaired.Text = Temp.ToString();
-								FileInfo Fi = new FileInfo(SourceFileName[i].ToString());
-								txt_repairing_file.Text = Fi.Name.ToString();
+								this.Invoke((MethodInvoker)delegate
+								{
+									lbl_files_to_be_repaired.Text = Temp.ToString();
+									FileInfo Fi = new FileInfo(SourceFileName[i].ToString());
+									txt_repairing_file.Text = Fi.Name.ToString();
+								});
 							
 								Temp = Temp-1;
 							
@@ -2280,31 +2306,40 @@ namespace JalleLix
 							catch(ThreadAbortException){}
 							catch(Exception ex)
 							{
-								MessageBox.Show("1"+ex.Message.ToString());
+								ShowMessage("1"+ex.Message.ToString());
 							}
 							
 						}
 					}
-					this.btn_repair_stop.Visible=false;
-					this.btn_repair.Visible=true;
-					this.progressBarcontrol.Visible=false;
-					this.lbl_select_destination.Visible = true;
+					this.Invoke((MethodInvoker)delegate
+					{
+						this.btn_repair_stop.Visible=false;
+						this.btn_repair.Visible=true;
+						this.progressBarcontrol.Visible=false;
+						this.lbl_select_destination.Visible = true;
+					});
 				}
 			}
 			if(btn_select_folder.DialogResult != DialogResult.OK)
 			{
 				int SourceFileCount = SourceFileName.Count;
 			
-				this.lbl_select_destination.Visible = false;
-				this.progressBarcontrol.Visible = true;
-				this.btn_repair.Visible = false;
-				this.btn_repair_stop.Visible = true;
+				this.Invoke((MethodInvoker)delegate
+				{
+					this.lbl_select_destination.Visible = false;
+					this.progressBarcontrol.Visible = true;
+					this.btn_repair.Visible = false;
+					this.btn_repair_stop.Visible = true;
+				});
 
 				for(int i=0;i<=SourceFileCount-1;i++)
 				{
-					lbl_files_to_be_repaired.Text = Temp.ToString();
-					FileInfo Fi = new FileInfo(SourceFileName[i].ToString());
-					txt_repairing_file.Text = Fi.Name.ToString();
+					this.Invoke((MethodInvoker)delegate
+					{
+						lbl_files_to_be_repaired.Text = Temp.ToString();
+						FileInfo Fi = new FileInfo(SourceFileName[i].ToString());
+						txt_repairing_file.Text = Fi.Name.ToString();
+					});
 					
 					Temp = Temp-1;
 					
@@ -2314,8 +2349,11 @@ namespace JalleLix
 					lFileSize = fi.Length;
 					lPart100 = (long) lFileSize/100;
 
-					progressBarcontrol.Minimum = 0;
-					progressBarcontrol.Maximum = 100;
+					this.Invoke((MethodInvoker)delegate
+					{
+						progressBarcontrol.Minimum = 0;
+						progressBarcontrol.Maximum = 100;
+					});
 
 					CountBytes=0;
 
@@ -2332,21 +2370,27 @@ namespace JalleLix
 
 					
 				}
-				this.btn_repair_stop.Visible=false;
-				this.btn_repair.Visible=true;
-				this.lbl_select_destination.Visible = true;
-				this.progressBarcontrol.Visible=false;
+				this.Invoke((MethodInvoker)delegate
+				{
+					this.btn_repair_stop.Visible=false;
+					this.btn_repair.Visible=true;
+					this.lbl_select_destination.Visible = true;
+					this.progressBarcontrol.Visible=false;
+				});
 	
 			}
 
-			this.lbl_files_to_be_repaired.Text = "0";
-			this.txt_repairing_file.Text ="";
-			this.lbl_files_to_be_repaired_static.Text = "Total number of file(s) repaired";	
-			this.lbl_files_to_be_repaired.Text = SourceFileName.Count.ToString();	
-			this.lbl_repairing_file_static.Text = "Total number of messages recovered :";	
-			this.txt_repairing_file.Text = "     "+RecoveredMessages.ToString();	
-			this.btn_browse_destination.Enabled=true;
-			MessageBox.Show("Recovered Successfully ","Lumenworks DBX Data Recovery",MessageBoxButtons.OK ,MessageBoxIcon.Information);
+			this.Invoke((MethodInvoker)delegate
+			{
+				this.lbl_files_to_be_repaired.Text = "0";
+				this.txt_repairing_file.Text ="";
+				this.lbl_files_to_be_repaired_static.Text = "Total number of file(s) repaired";	
+				this.lbl_files_to_be_repaired.Text = SourceFileName.Count.ToString();	
+				this.lbl_repairing_file_static.Text = "Total number of messages recovered :";	
+				this.txt_repairing_file.Text = "     "+RecoveredMessages.ToString();	
+				this.btn_browse_destination.Enabled=true;
+				MessageBox.Show("Recovered Successfully ","Lumenworks DBX Data Recovery",MessageBoxButtons.OK ,MessageBoxIcon.Information);
+			});
 		}
 
 		public void Initializer()
@@ -2377,7 +2421,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				ShowMessage(ex.Message.ToString());
 			}
 		}
 
@@ -2390,7 +2434,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				ShowMessage(ex.Message.ToString());
 			}
 		}
 	
@@ -2403,7 +2447,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				ShowMessage(ex.Message.ToString());
 			}
 		}
 
@@ -2419,7 +2463,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("1"+ex.Message.ToString());			
+				ShowMessage("1"+ex.Message.ToString());			
 			}
 		}
 
@@ -2433,7 +2477,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("2"+ex.Message.ToString());	
+				ShowMessage("2"+ex.Message.ToString());	
 			}
 		}
 	
@@ -2454,7 +2498,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("3"+ex.Message.ToString());
+				ShowMessage("3"+ex.Message.ToString());
 			}
 		}
 
@@ -2469,7 +2513,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("4"+ex.Message.ToString());
+				ShowMessage("4"+ex.Message.ToString());
 			}
 		}
 
@@ -2485,7 +2529,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("5"+ex.Message.ToString());
+				ShowMessage("5"+ex.Message.ToString());
 			}
 		}
 
@@ -2514,12 +2558,12 @@ namespace JalleLix
 				}
 				catch(Exception ex)
 				{
-					MessageBox.Show(ex.Message.ToString());
+					ShowMessage(ex.Message.ToString());
 				}
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("6"+ex.Message.ToString());
+				ShowMessage("6"+ex.Message.ToString());
 			}
 		}
 		
@@ -2683,19 +2727,22 @@ namespace JalleLix
 			}
 			catch(ThreadAbortException)
 			{
-					// This restores the repair panel after a stop. The abort is raised again when
-					// the catch ends and leaves FunctionCall too, so the remaining files are
-					// skipped and its summary message is not shown.
-					this.btn_repair_stop.Visible=false;
-					this.btn_repair.Visible=true;
-					this.lbl_select_destination.Visible = true;
-					this.progressBarcontrol.Visible=false;
-					this.btn_browse_destination.Enabled=true;
+					// This restores the repair panel after a stop, on the UI thread. The abort is
+					// raised again when the catch ends and leaves FunctionCall too, so the remaining
+					// files are skipped and its summary message is not shown.
+					this.Invoke((MethodInvoker)delegate
+					{
+						this.btn_repair_stop.Visible=false;
+						this.btn_repair.Visible=true;
+						this.lbl_select_destination.Visible = true;
+						this.progressBarcontrol.Visible=false;
+						this.btn_browse_destination.Enabled=true;
 
-					this.lbl_files_to_be_repaired_static.Text = "Total number of file(s) repaired :";	
-					this.lbl_files_to_be_repaired.Text = SourceFileName.Count.ToString();	
-					this.lbl_repairing_file_static.Text = "Total number of messages recovered :";	
-					this.txt_repairing_file.Text = "     "+RecoveredMessages.ToString();				
+						this.lbl_files_to_be_repaired_static.Text = "Total number of file(s) repaired :";	
+						this.lbl_files_to_be_repaired.Text = SourceFileName.Count.ToString();	
+						this.lbl_repairing_file_static.Text = "Total number of messages recovered :";	
+						this.txt_repairing_file.Text = "     "+RecoveredMessages.ToString();				
+					});
 				m_CloseFile();
 				// The flag must be reset inside this catch, because the re-raised abort means the
 				// reset after the try is never reached on a stop.
@@ -2703,7 +2750,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("7"+ex.Message.ToString());
+				ShowMessage("7"+ex.Message.ToString());
 			}
 			FlagStopRepair = false;
 		}
@@ -2714,6 +2761,15 @@ namespace JalleLix
 		private void SetProgress(int Value)
 		{
 			progressBarcontrol.Value = Value;
+		}
+
+		delegate DialogResult MessageDelegate(string Text);
+
+		// A worker thread's message is shown on the UI thread: a message box disables the form it
+		// stands over while it is open, and only the UI thread may change the form.
+		private void ShowMessage(string Text)
+		{
+			this.Invoke(new MessageDelegate(MessageBox.Show),new object[]{Text});
 		}
 
 		//in case string break into different block of dbx file
@@ -2758,7 +2814,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("8"+ex.Message.ToString());
+				ShowMessage("8"+ex.Message.ToString());
 			}
 
 			m_pbytDataBuffer = null;
@@ -2829,7 +2885,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("9"+ex.Message.ToString());
+				ShowMessage("9"+ex.Message.ToString());
 			}
 		}
 
@@ -2849,7 +2905,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("10"+ex.Message.ToString());
+				ShowMessage("10"+ex.Message.ToString());
 			}
 			return 0;
 		}
@@ -2956,7 +3012,7 @@ namespace JalleLix
 						}
 						catch(Exception ex)
 						{
-							MessageBox.Show("11"+ex.Message.ToString());
+							ShowMessage("11"+ex.Message.ToString());
 						}
 
 					}while(m_dwNextBlockAddress != 0);
@@ -2982,7 +3038,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("12"+ex.Message.ToString());
+				ShowMessage("12"+ex.Message.ToString());
 			}
 			return 0;
 		}
@@ -3064,7 +3120,7 @@ namespace JalleLix
 							}
 							catch(Exception ex)
 							{
-								MessageBox.Show("8"+ex.Message.ToString());
+								ShowMessage("8"+ex.Message.ToString());
 								break;
 							}
 						}
@@ -3083,7 +3139,7 @@ namespace JalleLix
 				}
 				catch(Exception ex)
 				{
-					MessageBox.Show("9"+ex.Message.ToString());
+					ShowMessage("9"+ex.Message.ToString());
 				}
 				// With no subject found, SubjectLength stays 0 and the name is just the message
 				// number.
@@ -3132,7 +3188,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("13"+ex.Message.ToString());
+				ShowMessage("13"+ex.Message.ToString());
 			}
 		}
 
@@ -3155,7 +3211,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("14"+ex.Message.ToString());
+				ShowMessage("14"+ex.Message.ToString());
 			}
 		}
 		

@@ -29,12 +29,11 @@ namespace JalleLix.Tests
 
 		public Wizard()
 		{
+			// A worker thread that sets a control itself, not through Invoke, throws.
+			Control.CheckForIllegalCrossThreadCalls = true;
 			watcher = new Thread(Watch) { IsBackground = true };
 			watcher.Start();
 			Form.Show();
-			// Hidden once loaded: under Mono, GDI+ breaks when the test thread paints the form while
-			// a worker thread of the form paints a message box.
-			Form.Hide();
 		}
 
 		void Watch()
@@ -72,7 +71,7 @@ namespace JalleLix.Tests
 			return (T)typeof(dbx_Form).GetField(member, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
 		}
 
-		/// <summary>Whether the form shows the control once it is shown again: its own Visible flag.</summary>
+		/// <summary>Whether the form shows the control: its own Visible flag.</summary>
 		public bool Shown(string control)
 		{
 			return (bool)typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Get<Control>(control));
@@ -108,7 +107,7 @@ namespace JalleLix.Tests
 			Click("btn_next_Click");
 		}
 
-		/// <summary>What the folder dialog gives, then the scan that btn_select_folder_Click starts.</summary>
+		/// <summary>What the folder dialog gives, then the scan that btn_select_folder_Click starts on its own thread.</summary>
 		public void SelectFolder(string folder)
 		{
 			Click("btn_main_select_file_Click");
@@ -117,7 +116,9 @@ namespace JalleLix.Tests
 			Set("FolderName", new DirectoryInfo(folder).Name);
 			Get<ArrayList>("SourceFileName").Clear();
 			Get<Button>("btn_next").Enabled = false;
-			Form.ThreadStopGetDBXFiles();
+			Thread scan = new Thread(Form.ThreadStopGetDBXFiles);
+			scan.Start();
+			WaitFor(delegate { return !scan.IsAlive; });
 		}
 
 		/// <summary>Search, then pumps messages until ThreadSearchFinished shows the Search button again.</summary>

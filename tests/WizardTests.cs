@@ -130,7 +130,6 @@ namespace JalleLix.Tests
 			{
 				int closed = 0;
 				wizard.Form.Closed += delegate { closed++; };
-				wizard.Form.Show();
 				wizard.Answer = DialogResult.No;
 				wizard.Form.Close();
 				Assert.Equal(new[] { "Do you really want to exit ?" }, wizard.Boxes);
