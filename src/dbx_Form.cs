@@ -2241,11 +2241,17 @@ namespace JalleLix
 					DestinationPath = DestinationPathDuplicate;
 					DestinationPath = DestinationPath+"\\"+FolderName;
 				
-					// An existing output folder stops the whole folder run, and no file is
-					// scanned.
+					// An existing output folder stops the whole folder run: no file is scanned,
+					// and no summary or success message is shown.
 					if(Directory.Exists(DestinationPath))
 					{
-						ShowMessage("Destination folder already exist");
+						this.Invoke((MethodInvoker)delegate
+						{
+							MessageBox.Show("Destination folder already exist");
+							this.txt_repairing_file.Text ="";
+							this.btn_browse_destination.Enabled=true;
+						});
+						return;
 					}
 					else
 					{
@@ -2751,6 +2757,7 @@ namespace JalleLix
 			catch(Exception ex)
 			{
 				ShowMessage("7"+ex.Message.ToString());
+				m_CloseFile();
 			}
 			FlagStopRepair = false;
 		}
@@ -3179,9 +3186,8 @@ namespace JalleLix
 				catch(Exception)
 				{
 					// A name that File.Create rejects falls back to "File" plus the already
-					// incremented count. This is a relative path, resolved against the process's
-					// current directory rather than the recovery folder.
-					FileName = "File"+MessageCount;
+					// incremented count, in the recovery folder.
+					FileName = m_stFolderName+"\\File"+MessageCount+".EML";
 					fs = File.Create(FileName);
 				}
 				FileName = null;

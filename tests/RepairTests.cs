@@ -46,7 +46,10 @@ namespace JalleLix.Tests
 				wizard.Repair(destination);
 				Assert.Equal(Dbx.Message(2), File.ReadAllText(Path.Combine(destination, "Mail", "Inbox.dbx Recovered", " Hello 22.EML")));
 				Assert.Equal(Dbx.Message(3), File.ReadAllText(Path.Combine(destination, "Mail", "Sent.dbx Recovered", " Hello 31.EML")));
-				wizard.Repair(destination);
+				lock(wizard.Boxes)
+					wizard.Boxes.Clear();
+				wizard.Click("btn_repair_Click");
+				wizard.WaitFor(delegate { return !wizard.Get<Thread>("MessageTrackThread").IsAlive; });
 				Assert.Equal("Destination folder already exist", wizard.Boxes[0]);
 			}
 		}
