@@ -142,9 +142,7 @@ namespace JalleLix.Tests
 
 		public void Dispose()
 		{
-			Answer = DialogResult.Yes;
 			Form.Dispose();
-			GC.SuppressFinalize(Form);
 			closing = true;
 		}
 	}
