@@ -2703,7 +2703,11 @@ namespace JalleLix
 					{
 						CurrentPosition = progressBarcontrol.Maximum;
 					}
-					this.Invoke(new ProgressDelegate(SetProgress),new object[]{CurrentPosition});
+					// Only a changed percentage is sent to the UI thread, not every window.
+					if(CurrentPosition != progressBarcontrol.Value)
+					{
+						this.Invoke(new ProgressDelegate(SetProgress),new object[]{CurrentPosition});
+					}
 				}
 
 				// This adds this file's final scan position, so the next file's progress continues
