@@ -140,8 +140,8 @@ namespace JalleLix
 		//variables and Thread used in Search and REpair
 		public Thread ThreadSearch ;
 		public ThreadStart DelegateThreadSearch ;
-		int SearchButton =0;
-		int SelectButton =0;
+		int SearchStep =0;
+		int SelectStep =0;
 
 		string SourceFolderPath;
 
@@ -1349,9 +1349,9 @@ namespace JalleLix
 
 				if(this.btn_main_select_file.DialogResult == DialogResult.OK )
 				{
-					// SelectButton and SearchButton hold the wizard step for each path: 0 is the
+					// SelectStep and SearchStep hold the wizard step for each path: 0 is the
 					// start page, 1 the select or search page, 2 the repair page.
-					if(SelectButton == 0)
+					if(SelectStep == 0)
 					{
 						txt_dbx_file_info.Text="Select dbx file, to repair one file at a time";
 						txt_dbx_folder_info.Text ="Select a folder that contains dbx files";
@@ -1376,7 +1376,7 @@ namespace JalleLix
 
 						this.panel_select.Visible=true;		
 					
-						SelectButton = 1;
+						SelectStep = 1;
 					}
 				}
 			}
@@ -1407,7 +1407,7 @@ namespace JalleLix
 
 				if(this.btn_main_search_file.DialogResult == DialogResult.OK )
 				{
-					if(SearchButton == 0)
+					if(SearchStep == 0)
 					{
 						DisableControlTab();
 
@@ -1424,7 +1424,7 @@ namespace JalleLix
 						this.panel_repair.Visible=true;
 						this.pictureBox_repair_info.Visible=false;
 						this.panel_search.Visible=true;
-						SearchButton = 1;
+						SearchStep = 1;
 						cmb_drive.Items.Clear();
 						GetDrive();
 						// With more than one logical drive, the second one listed is preselected.
@@ -1463,7 +1463,7 @@ namespace JalleLix
 
 				if(btn_main_select_file.DialogResult == DialogResult.OK)
 				{
-					if(SelectButton == 2)
+					if(SelectStep == 2)
 					{
 						btn_select_file.TabStop = true;
 						btn_select_folder.TabStop = true;
@@ -1472,9 +1472,9 @@ namespace JalleLix
 						this.btn_next.Visible = true;
 						this.lbl_next.Visible = true;
 						this.panel_select.Visible=true;
-						SelectButton = 1;
+						SelectStep = 1;
 					}
-					else if(SelectButton == 1)
+					else if(SelectStep == 1)
 					{
 						btn_main_select_file.TabStop = true;
 						btn_main_search_file.TabStop = true;
@@ -1483,9 +1483,9 @@ namespace JalleLix
 						lbl_contact.TabStop = true;
 						lbl_feature.TabStop = true;
 						this.panel_select.Visible=false;
-						SelectButton = 0;
+						SelectStep = 0;
 					}
-					else if(SelectButton == 0)
+					else if(SelectStep == 0)
 					{
 						this.panel_select.Visible=false;
 						this.btn_back.Visible = false;
@@ -1494,7 +1494,7 @@ namespace JalleLix
 				}
 				if(btn_main_search_file.DialogResult == DialogResult.OK)
 				{
-					if(SearchButton == 2)
+					if(SearchStep == 2)
 					{
 						btn_repair.TabStop = false;
 						btn_repair_stop.TabStop = false;
@@ -1506,9 +1506,9 @@ namespace JalleLix
 						this.panel_select.Visible=true;
 						this.panel_repair.Visible=true;
 						this.panel_search.Visible=true;
-						SearchButton = 1;
+						SearchStep = 1;
 					}
-					else if(SearchButton == 1)
+					else if(SearchStep == 1)
 					{
 						try
 						{
@@ -1529,9 +1529,9 @@ namespace JalleLix
 						this.panel_select.Visible=false;
 						this.panel_repair.Visible=false;
 						this.panel_search.Visible=false;
-						SearchButton = 0;
+						SearchStep = 0;
 					}
-					else if(SearchButton == 0)
+					else if(SearchStep == 0)
 					{
 						this.panel_select.Visible=false;
 						this.panel_repair.Visible=false;
@@ -1559,7 +1559,7 @@ namespace JalleLix
 
 			private void btn_next_Click(object sender, System.EventArgs e)
 			{
-				if(SelectButton == 1)
+				if(SelectStep == 1)
 				{
 					// In effect this only requires at least one entry in SourceFileName. A chosen
 					// folder counts only once its .dbx files have been collected.
@@ -1574,10 +1574,10 @@ namespace JalleLix
 						this.panel_repair.Visible=true;
 						this.btn_next.Visible = false;
 						this.lbl_next.Visible = false;
-						SelectButton = 2;
+						SelectStep = 2;
 					}
 				}
-				if(SearchButton == 1)
+				if(SearchStep == 1)
 				{
 					// Checked search results replace any earlier selection. A running search is
 					// then stopped so the list no longer changes.
@@ -1615,7 +1615,7 @@ namespace JalleLix
 						this.pictureBox_repair_info.Visible=true;
 						this.btn_next.Visible = false;
 						this.lbl_next.Visible = false;
-						SearchButton = 2;
+						SearchStep = 2;
 					}
 				}
 			}
@@ -1726,7 +1726,7 @@ namespace JalleLix
 				this.btn_select_folder.BackgroundImage=(System.Drawing.Image)ResMgr.GetObject("001");
 				btn_select_file.BackgroundImage=(System.Drawing.Image)ResMgr.GetObject("002");
 				openFileDialog.Filter="dbx files (*.dbx)|*.dbx";		
-				SelectButton = 1;
+				SelectStep = 1;
 				if(openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					this.btn_select_file.DialogResult=DialogResult.OK;
@@ -1785,7 +1785,7 @@ namespace JalleLix
 					btn_select_file.Enabled = false;;
 					SourceFileName.Clear();
 					btn_next.Enabled=false;
-					delegateGetDBXFiles= new ThreadStart(ThreadStopGetDBXFiles);
+					delegateGetDBXFiles= new ThreadStart(Thread_GetDBXFiles);
 					ThreadGetDBXFiles=new Thread(delegateGetDBXFiles);
 					ThreadGetDBXFiles.Start();
 				}
@@ -1798,13 +1798,13 @@ namespace JalleLix
 			folderBrowserDialog.ShowNewFolderButton = true;
 		}
 
-		public void ThreadStopGetDBXFiles()
+		public void Thread_GetDBXFiles()
 		{
 			GetDBXFiles();
-			StopThread();
+			GetDBXFilesFinished();
 		}
 
-		public void StopThread()
+		public void GetDBXFilesFinished()
 		{
 			// The scan runs on ThreadGetDBXFiles; its end is shown on the UI thread, which owns the
 			// controls.
@@ -1913,7 +1913,7 @@ namespace JalleLix
 				try
 				{
 					Initializer();
-					DelegateMessageTrackThread =new ThreadStart(FunctionCall);
+					DelegateMessageTrackThread =new ThreadStart(RepairDBXFiles);
 					MessageTrackThread = new Thread(DelegateMessageTrackThread);
 					MessageTrackThread.Start();
 				
@@ -2213,20 +2213,20 @@ namespace JalleLix
 		/// Recovered and scales the progress bar over all files together. File and search mode
 		/// write under destination\file Recovered and reset the bar for each file.
 		/// </summary>
-		public void FunctionCall()
+		public void RepairDBXFiles()
 		{
 			lFileSize = 0;
 			lPart100  = 0;
 			RecoveredMessages =0;
 			DemoRecoveredMessages=1;
-			int Temp = SourceFileName.Count;
+			int FilesLeft = SourceFileName.Count;
 			// The repair runs on MessageTrackThread; the controls are set on the UI thread, which
 			// owns them.
 			this.Invoke((MethodInvoker)delegate
 			{
 				this.lbl_files_to_be_repaired_static.Text = "No. of file(s) being repaired :";
 				this.lbl_repairing_file_static.Text = "Current file :";
-				this.lbl_files_to_be_repaired.Text = Temp.ToString();
+				this.lbl_files_to_be_repaired.Text = FilesLeft.ToString();
 			});
 			if(btn_select_folder.DialogResult == DialogResult.OK)
 			{
@@ -2284,12 +2284,12 @@ namespace JalleLix
 							{
 								this.Invoke((MethodInvoker)delegate
 								{
-									lbl_files_to_be_repaired.Text = Temp.ToString();
+									lbl_files_to_be_repaired.Text = FilesLeft.ToString();
 									FileInfo Fi = new FileInfo(SourceFileName[i].ToString());
 									txt_repairing_file.Text = Fi.Name.ToString();
 								});
 							
-								Temp = Temp-1;
+								FilesLeft = FilesLeft-1;
 							
 								// This clears the block list and offsets left by the previous file
 								// and restarts MessageCount at 1.
@@ -2342,12 +2342,12 @@ namespace JalleLix
 				{
 					this.Invoke((MethodInvoker)delegate
 					{
-						lbl_files_to_be_repaired.Text = Temp.ToString();
+						lbl_files_to_be_repaired.Text = FilesLeft.ToString();
 						FileInfo Fi = new FileInfo(SourceFileName[i].ToString());
 						txt_repairing_file.Text = Fi.Name.ToString();
 					});
 					
-					Temp = Temp-1;
+					FilesLeft = FilesLeft-1;
 					
 					Initializer();
 
@@ -2602,14 +2602,14 @@ namespace JalleLix
 						MessageTrackThread.Abort();
 					}
 					
-					uint ToRunthewholeBuffer = 0;
+					uint WindowOffset = 0;
 						
 					FlagIncrease =0;
 					// Each 4-byte window starting at offsets 0 through 508 of the 512-byte buffer
 					// is tested. A "Subject:" label cut at the end of the buffer is checked below.
-					for(ToRunthewholeBuffer = 0 ;ToRunthewholeBuffer <=508; ToRunthewholeBuffer++)
+					for(WindowOffset = 0 ;WindowOffset <=508; WindowOffset++)
 					{
-						Array.Copy(m_pbytFileBuffer,ToRunthewholeBuffer,chrFile,0,4);
+						Array.Copy(m_pbytFileBuffer,WindowOffset,chrFile,0,4);
 						stBuffer = new string(chrFile);
 					
 						if(stBuffer == "From"||stBuffer == "Path"||stBuffer == "Retu")
@@ -2619,26 +2619,26 @@ namespace JalleLix
 							// These keywords are taken to start a message's first data block,
 							// right after its 16-byte header. m_RetrieveData accepts the address
 							// only if the header's first field holds that same address.
-							m_CheckAvailabiltyOfPointer((m_dwStartPosition+ToRunthewholeBuffer)-16);
+							m_CheckAvailabiltyOfPointer((m_dwStartPosition+WindowOffset)-16);
 						}
 						else if(stBuffer == "Path")
 						{
-							m_CheckAvailabiltyOfPointer((m_dwStartPosition+ToRunthewholeBuffer)-23);
+							m_CheckAvailabiltyOfPointer((m_dwStartPosition+WindowOffset)-23);
 						}
 						else if(stBuffer == "Rece")
 						{
 							// Headers that can sit anywhere inside a message are traced back
 							// through the preceding 200, 420 or 108 bytes to find a block header
 							// (see m_StringAtOddPosition).
-							m_StringAtOddPosition(m_dwStartPosition,200,ToRunthewholeBuffer);
+							m_StringAtOddPosition(m_dwStartPosition,200,WindowOffset);
 						}
 						else if(stBuffer == "Subj")
 						{
-							m_StringAtOddPosition(m_dwStartPosition,420,ToRunthewholeBuffer);
+							m_StringAtOddPosition(m_dwStartPosition,420,WindowOffset);
 						}
 						else if(stBuffer == "To: ")
 						{
-							m_StringAtOddPosition(m_dwStartPosition,108,ToRunthewholeBuffer);
+							m_StringAtOddPosition(m_dwStartPosition,108,WindowOffset);
 						}
 					
 						if(FlagIncrease ==1)
@@ -2653,7 +2653,7 @@ namespace JalleLix
 			
 					char[] chrFileBound;
 					string stHalfString;
-					if(ToRunthewholeBuffer >508)
+					if(WindowOffset >508)
 					{
 					
 						chrFileBound = new char[1];
@@ -2697,8 +2697,8 @@ namespace JalleLix
 					// in folder mode (0 otherwise), and lPart100 is one hundredth of the total
 					// size. Example: 200,000 bytes total gives lPart100 = 2000, so position 50,000
 					// shows 25. The last window can run past the file end, hence the clamp.
-					uint TempCurr_1 = (uint) (CountBytes+m_dwStartPosition);
-					int CurrentPosition = (int) ((long)TempCurr_1/lPart100);
+					uint ScannedBytes = (uint) (CountBytes+m_dwStartPosition);
+					int CurrentPosition = (int) ((long)ScannedBytes/lPart100);
 					if(CurrentPosition > progressBarcontrol.Maximum)
 					{
 						CurrentPosition = progressBarcontrol.Maximum;
@@ -2738,7 +2738,7 @@ namespace JalleLix
 			catch(ThreadAbortException)
 			{
 					// This restores the repair panel after a stop, on the UI thread. The abort is
-					// raised again when the catch ends and leaves FunctionCall too, so the remaining
+					// raised again when the catch ends and leaves RepairDBXFiles too, so the remaining
 					// files are skipped and its summary message is not shown.
 					this.Invoke((MethodInvoker)delegate
 					{
@@ -2837,25 +2837,25 @@ namespace JalleLix
 			try
 			{
 				uint ReturnPointerValue = 0;
-				uint Tempdword = 0;
+				uint Candidate = 0;
 				// The match position is rounded down to a multiple of 4 and then moved back by
 				// bytToComparePointer bytes. Every caller passes a multiple of 4, so each value
 				// read below sits on a 4-byte boundary. Example: window 0x3200, match at 0x31, 200
 				// bytes back: 0x3231 -> 0x3230 -> 0x3168.
-				uint TempRevertbackDword = dwStartPosition+LocationOfStringMatch;
-				for(;TempRevertbackDword%4 != 0;TempRevertbackDword--);
+				uint SearchStart = dwStartPosition+LocationOfStringMatch;
+				for(;SearchStart%4 != 0;SearchStart--);
 
-				TempRevertbackDword = TempRevertbackDword - (uint)bytToComparePointer;
-				m_SetPointer(TempRevertbackDword);
+				SearchStart = SearchStart - (uint)bytToComparePointer;
+				m_SetPointer(SearchStart);
 				m_bReadDataBlock(bytToComparePointer);
 
 				for(int i=0 ;i<bytToComparePointer ; i=i+4)
 				{
-					Tempdword = BitConverter.ToUInt32(m_pbytMatchDataBlock,i);
+					Candidate = BitConverter.ToUInt32(m_pbytMatchDataBlock,i);
 					
-					if(Tempdword != 0)
+					if(Candidate != 0)
 					{
-						m_SetPointer(Tempdword);
+						m_SetPointer(Candidate);
 						m_bReadData(16);
 					
 						m_dwCurrentOffset = BitConverter.ToUInt32(m_pbytDataBuffer,0);
@@ -2865,14 +2865,14 @@ namespace JalleLix
 						// A candidate is accepted only where the value equals its own file offset
 						// and the header there reads either as size 512 with at most 512 data
 						// bytes, or as size 508 with 528 data bytes. The first such value wins.
-						if(Tempdword == m_dwCurrentOffset && m_dwSizeOfDataBlock == 512 && m_wdSizeOfDataInside <=512 && m_dwCurrentOffset ==TempRevertbackDword+i )
+						if(Candidate == m_dwCurrentOffset && m_dwSizeOfDataBlock == 512 && m_wdSizeOfDataInside <=512 && m_dwCurrentOffset ==SearchStart+i )
 						{
-							ReturnPointerValue = Tempdword;
+							ReturnPointerValue = Candidate;
 							break;
 						}
-						else if(Tempdword == m_dwCurrentOffset && m_dwSizeOfDataBlock == 508 && m_wdSizeOfDataInside ==528 && m_dwCurrentOffset == TempRevertbackDword+i)
+						else if(Candidate == m_dwCurrentOffset && m_dwSizeOfDataBlock == 508 && m_wdSizeOfDataInside ==528 && m_dwCurrentOffset == SearchStart+i)
 						{
-							ReturnPointerValue = Tempdword;
+							ReturnPointerValue = Candidate;
 							break;
 						}
 						else
@@ -3065,8 +3065,8 @@ namespace JalleLix
 				
 				char[] chrbuffer = new char[8];
 				int a=0;
-				int Temp1 = 1;
-				int Unknown=0;
+				int LookForSubject = 1;
+				int SubjectCut=0;
 				ArrayList VisitedBlocks = new ArrayList();
 				try
 				{
@@ -3093,16 +3093,16 @@ namespace JalleLix
 							string stHalfString = new string(chrbuffer);
 							try
 							{
-								if(Unknown != 1 && stHalfString == "Subject:")
+								if(SubjectCut != 1 && stHalfString == "Subject:")
 								{
 							
-									Temp1 =0;
+									LookForSubject =0;
 									// A label ending at byte 510 or later leaves no room in this
 									// buffer. The subject length then stays 0 and the file is
 									// named by its number only.
 									if((a+8)>=(510))
 									{
-										Unknown =1;
+										SubjectCut =1;
 										break;
 									}
 									SubjectLength =0;
@@ -3135,9 +3135,9 @@ namespace JalleLix
 								break;
 							}
 						}
-						// Temp1 is cleared once the label is seen. This ends the chain walk with
+						// LookForSubject is cleared once the label is seen. This ends the chain walk with
 						// CurrentOffset and a still pointing at the label.
-						if(Temp1 == 0)
+						if(LookForSubject == 0)
 						{
 							break;
 						}
@@ -3175,26 +3175,26 @@ namespace JalleLix
 						MsgStr[k] = '_';
 					}
 				}
-				string Temp = new string(MsgStr);
-				Temp= "\\"+Temp;
-				string FileName =null;
+				string Subject = new string(MsgStr);
+				Subject= "\\"+Subject;
+				string MessageFileName =null;
 				// MessageCount keeps names distinct when subjects repeat, e.g. "Hi1.EML" and
 				// "Hi2.EML". It restarts at 1 for every source file through Initializer.
-				FileName = m_stFolderName+Temp+MessageCount+".EML";
+				MessageFileName = m_stFolderName+Subject+MessageCount+".EML";
 				MessageCount++;
 
 				try
 				{
-					fs = File.Create(FileName);
+					fs = File.Create(MessageFileName);
 				}
 				catch(Exception)
 				{
 					// A name that File.Create rejects falls back to "File" plus the already
 					// incremented count, in the recovery folder.
-					FileName = m_stFolderName+"\\File"+MessageCount+".EML";
-					fs = File.Create(FileName);
+					MessageFileName = m_stFolderName+"\\File"+MessageCount+".EML";
+					fs = File.Create(MessageFileName);
 				}
-				FileName = null;
+				MessageFileName = null;
 			}
 			catch(Exception ex)
 			{

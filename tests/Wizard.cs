@@ -116,7 +116,7 @@ namespace JalleLix.Tests
 			Set("FolderName", new DirectoryInfo(folder).Name);
 			Get<ArrayList>("SourceFileName").Clear();
 			Get<Button>("btn_next").Enabled = false;
-			Thread scan = new Thread(Form.ThreadStopGetDBXFiles);
+			Thread scan = new Thread(Form.Thread_GetDBXFiles);
 			scan.Start();
 			WaitFor(delegate { return !scan.IsAlive; });
 		}

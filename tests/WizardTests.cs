@@ -99,7 +99,7 @@ namespace JalleLix.Tests
 				Assert.True(wizard.Shown("panel_select"));
 				wizard.Click("btn_back_Click");
 				Assert.False(wizard.Shown("panel_select"));
-				Assert.Equal(0, wizard.Get<int>("SelectButton"));
+				Assert.Equal(0, wizard.Get<int>("SelectStep"));
 			}
 			string tree = Dbx.TempFolder();
 			for(int i = 0; i < 1000; i++)
@@ -119,7 +119,7 @@ namespace JalleLix.Tests
 				// An ended search would have put "File Not Found" in the list.
 				Assert.Empty(wizard.Get<CheckedListBox>("listBox_search_result").Items);
 				Assert.False(wizard.Shown("panel_search"));
-				Assert.Equal(0, wizard.Get<int>("SearchButton"));
+				Assert.Equal(0, wizard.Get<int>("SearchStep"));
 			}
 		}
 
