@@ -219,7 +219,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 			base.OnClosing( e );
 		}
@@ -1344,7 +1344,7 @@ namespace JalleLix
 				}
 				catch(Exception ex)
 				{
-					MessageBox.Show("4" + ex.Message.ToString());
+					MessageBox.Show("4" + ex.Message);
 				}
 
 				if(this.btn_main_select_file.DialogResult == DialogResult.OK )
@@ -1610,7 +1610,7 @@ namespace JalleLix
 						}
 						catch(Exception ex)
 						{
-							MessageBox.Show("par"+ex.Message.ToString());
+							MessageBox.Show("par"+ex.Message);
 						}
 						this.pictureBox_repair_info.Visible=true;
 						this.btn_next.Visible = false;
@@ -1690,14 +1690,14 @@ namespace JalleLix
 				}
 				catch(Exception ex)
 				{
-					MessageBox.Show("5" + ex.Message.ToString());
+					MessageBox.Show("5" + ex.Message);
 				}
 
 			}
 			catch(ThreadAbortException){}
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 		#endregion
@@ -1732,7 +1732,7 @@ namespace JalleLix
 					this.btn_select_file.DialogResult=DialogResult.OK;
 					this.btn_select_file.BackgroundImage=(System.Drawing.Image)ResMgr.GetObject("002");
 
-					txt_dbx_file_info.Text=openFileDialog.FileName.ToString();
+					txt_dbx_file_info.Text=openFileDialog.FileName;
 					FileInfo oFileInfo = new FileInfo(openFileDialog.FileName);
 				
 					SourceFileName.Clear();
@@ -1743,7 +1743,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("66"+ex.Message.ToString());
+				MessageBox.Show("66"+ex.Message);
 			}
 		}
 
@@ -1776,11 +1776,11 @@ namespace JalleLix
 				
 					btn_select_folder.DialogResult=DialogResult.OK;
 			
-					txt_dbx_folder_info.Text = folderBrowserDialog.SelectedPath.ToString();
+					txt_dbx_folder_info.Text = folderBrowserDialog.SelectedPath;
 					SourceFolderPath = folderBrowserDialog.SelectedPath;
 				
 					DirectoryInfo DI = new DirectoryInfo(SourceFolderPath);
-					FolderName = DI.Name.ToString();
+					FolderName = DI.Name;
 
 					btn_select_file.Enabled = false;;
 					SourceFileName.Clear();
@@ -1792,7 +1792,7 @@ namespace JalleLix
 			}	
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		
 			folderBrowserDialog.ShowNewFolderButton = true;
@@ -1846,7 +1846,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("7"+ex.Message.ToString());
+				ShowMessage("7"+ex.Message);
 			}
 
 		}
@@ -1878,8 +1878,8 @@ namespace JalleLix
 
 			if(folderBrowserDialog.ShowDialog()== System.Windows.Forms.DialogResult.OK )
 			{
-				this.lbl_select_destination.Text = folderBrowserDialog.SelectedPath.ToString();
-				DestinationPath = folderBrowserDialog.SelectedPath.ToString();
+				this.lbl_select_destination.Text = folderBrowserDialog.SelectedPath;
+				DestinationPath = folderBrowserDialog.SelectedPath;
 				DestinationPathDuplicate = DestinationPath;
 			}
 		}
@@ -1920,7 +1920,7 @@ namespace JalleLix
 				}
 				catch(Exception ex)
 				{
-					MessageBox.Show("8"+ex.Message.ToString());
+					MessageBox.Show("8"+ex.Message);
 				}
 			}
 		}
@@ -1946,7 +1946,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("15"+ex.Message.ToString());
+				MessageBox.Show("15"+ex.Message);
 			}
 		}
 		#endregion
@@ -2007,7 +2007,7 @@ namespace JalleLix
 				}
 				catch(Exception ex)
 				{
-					MessageBox.Show("9"+ex.Message.ToString());
+					MessageBox.Show("9"+ex.Message);
 				}
 			}
 			else if(rdBtn_search_auto.Checked == true)
@@ -2029,7 +2029,7 @@ namespace JalleLix
 				}
 				catch(Exception ex)
 				{
-					MessageBox.Show("10"+ex.Message.ToString());
+					MessageBox.Show("10"+ex.Message);
 				}
 			}
 			else
@@ -2087,7 +2087,7 @@ namespace JalleLix
 			catch(ThreadAbortException){}
 			catch(Exception ex)
 			{
-				ShowMessage(ex.Message.ToString());
+				ShowMessage(ex.Message);
 			}
 		}
 		
@@ -2129,7 +2129,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -2168,7 +2168,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 		#endregion
@@ -2185,7 +2185,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -2265,7 +2265,7 @@ namespace JalleLix
 					
 						// Example: files of 100,000, 50,000 and 50,000 bytes give lFileSize
 						// 200,000 and lPart100 2000.
-						lPart100 = (long) lFileSize/100;
+						lPart100 = lFileSize/100;
 
 						this.Invoke((MethodInvoker)delegate
 						{
@@ -2286,7 +2286,7 @@ namespace JalleLix
 								{
 									lbl_files_to_be_repaired.Text = FilesLeft.ToString();
 									FileInfo Fi = new FileInfo(SourceFileName[i].ToString());
-									txt_repairing_file.Text = Fi.Name.ToString();
+									txt_repairing_file.Text = Fi.Name;
 								});
 							
 								FilesLeft = FilesLeft-1;
@@ -2312,7 +2312,7 @@ namespace JalleLix
 							catch(ThreadAbortException){}
 							catch(Exception ex)
 							{
-								ShowMessage("1"+ex.Message.ToString());
+								ShowMessage("1"+ex.Message);
 							}
 							
 						}
@@ -2344,7 +2344,7 @@ namespace JalleLix
 					{
 						lbl_files_to_be_repaired.Text = FilesLeft.ToString();
 						FileInfo Fi = new FileInfo(SourceFileName[i].ToString());
-						txt_repairing_file.Text = Fi.Name.ToString();
+						txt_repairing_file.Text = Fi.Name;
 					});
 					
 					FilesLeft = FilesLeft-1;
@@ -2353,7 +2353,7 @@ namespace JalleLix
 
 					FileInfo fi = new FileInfo(SourceFileName[i].ToString());
 					lFileSize = fi.Length;
-					lPart100 = (long) lFileSize/100;
+					lPart100 = lFileSize/100;
 
 					this.Invoke((MethodInvoker)delegate
 					{
@@ -2427,7 +2427,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage(ex.Message.ToString());
+				ShowMessage(ex.Message);
 			}
 		}
 
@@ -2440,7 +2440,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage(ex.Message.ToString());
+				ShowMessage(ex.Message);
 			}
 		}
 	
@@ -2453,7 +2453,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage(ex.Message.ToString());
+				ShowMessage(ex.Message);
 			}
 		}
 
@@ -2469,7 +2469,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("1"+ex.Message.ToString());			
+				ShowMessage("1"+ex.Message);			
 			}
 		}
 
@@ -2483,7 +2483,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("2"+ex.Message.ToString());	
+				ShowMessage("2"+ex.Message);	
 			}
 		}
 	
@@ -2504,7 +2504,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("3"+ex.Message.ToString());
+				ShowMessage("3"+ex.Message);
 			}
 		}
 
@@ -2519,7 +2519,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("4"+ex.Message.ToString());
+				ShowMessage("4"+ex.Message);
 			}
 		}
 
@@ -2535,7 +2535,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("5"+ex.Message.ToString());
+				ShowMessage("5"+ex.Message);
 			}
 		}
 
@@ -2564,12 +2564,12 @@ namespace JalleLix
 				}
 				catch(Exception ex)
 				{
-					ShowMessage(ex.Message.ToString());
+					ShowMessage(ex.Message);
 				}
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("6"+ex.Message.ToString());
+				ShowMessage("6"+ex.Message);
 			}
 		}
 		
@@ -2697,8 +2697,8 @@ namespace JalleLix
 					// in folder mode (0 otherwise), and lPart100 is one hundredth of the total
 					// size. Example: 200,000 bytes total gives lPart100 = 2000, so position 50,000
 					// shows 25. The last window can run past the file end, hence the clamp.
-					uint ScannedBytes = (uint) (CountBytes+m_dwStartPosition);
-					int CurrentPosition = (int) ((long)ScannedBytes/lPart100);
+					uint ScannedBytes = CountBytes+m_dwStartPosition;
+					int CurrentPosition = (int) (ScannedBytes/lPart100);
 					if(CurrentPosition > progressBarcontrol.Maximum)
 					{
 						CurrentPosition = progressBarcontrol.Maximum;
@@ -2760,7 +2760,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("7"+ex.Message.ToString());
+				ShowMessage("7"+ex.Message);
 				m_CloseFile();
 			}
 			FlagStopRepair = false;
@@ -2825,7 +2825,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("8"+ex.Message.ToString());
+				ShowMessage("8"+ex.Message);
 			}
 
 			m_pbytDataBuffer = null;
@@ -2896,7 +2896,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("9"+ex.Message.ToString());
+				ShowMessage("9"+ex.Message);
 			}
 		}
 
@@ -2916,7 +2916,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("10"+ex.Message.ToString());
+				ShowMessage("10"+ex.Message);
 			}
 			return 0;
 		}
@@ -3023,7 +3023,7 @@ namespace JalleLix
 						}
 						catch(Exception ex)
 						{
-							ShowMessage("11"+ex.Message.ToString());
+							ShowMessage("11"+ex.Message);
 						}
 
 					}while(m_dwNextBlockAddress != 0);
@@ -3049,7 +3049,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("12"+ex.Message.ToString());
+				ShowMessage("12"+ex.Message);
 			}
 			return 0;
 		}
@@ -3131,7 +3131,7 @@ namespace JalleLix
 							}
 							catch(Exception ex)
 							{
-								ShowMessage("8"+ex.Message.ToString());
+								ShowMessage("8"+ex.Message);
 								break;
 							}
 						}
@@ -3150,7 +3150,7 @@ namespace JalleLix
 				}
 				catch(Exception ex)
 				{
-					ShowMessage("9"+ex.Message.ToString());
+					ShowMessage("9"+ex.Message);
 				}
 				// With no subject found, SubjectLength stays 0 and the name is just the message
 				// number.
@@ -3198,7 +3198,7 @@ namespace JalleLix
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("13"+ex.Message.ToString());
+				ShowMessage("13"+ex.Message);
 			}
 		}
 
@@ -3215,13 +3215,13 @@ namespace JalleLix
 				}
 				else
 				{
-					fs.Write(m_pbytDataBuffer,0,(int)m_wdSizeOfDataInside);
+					fs.Write(m_pbytDataBuffer,0,m_wdSizeOfDataInside);
 				}
 				m_pbytDataBuffer = null;
 			}
 			catch(Exception ex)
 			{
-				ShowMessage("14"+ex.Message.ToString());
+				ShowMessage("14"+ex.Message);
 			}
 		}
 		
