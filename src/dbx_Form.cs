@@ -1733,7 +1733,6 @@ namespace JalleLix
 					this.btn_select_file.BackgroundImage=(System.Drawing.Image)ResMgr.GetObject("002");
 
 					txt_dbx_file_info.Text=openFileDialog.FileName;
-					FileInfo oFileInfo = new FileInfo(openFileDialog.FileName);
 				
 					SourceFileName.Clear();
 					SourceFileName.Add(openFileDialog.FileName);
@@ -1782,7 +1781,7 @@ namespace JalleLix
 					DirectoryInfo DI = new DirectoryInfo(SourceFolderPath);
 					FolderName = DI.Name;
 
-					btn_select_file.Enabled = false;;
+					btn_select_file.Enabled = false;
 					SourceFileName.Clear();
 					btn_next.Enabled=false;
 					delegateGetDBXFiles= new ThreadStart(Thread_GetDBXFiles);
@@ -2045,7 +2044,7 @@ namespace JalleLix
 			this.BeginInvoke(new ThreadFinishedDelegate(ThreadSearchFinished));
 		}
 
-		delegate void ThreadFinishedDelegate();  //delegate
+		delegate void ThreadFinishedDelegate();
 
 		private void ThreadSearchFinished()
 		{
@@ -2232,7 +2231,6 @@ namespace JalleLix
 			{
 				CountBytes=0;		
 				int SourceFileCount = SourceFileName.Count;
-				lFileSize = 0;
 
 				if(FolderName != null)
 				{
@@ -2388,8 +2386,6 @@ namespace JalleLix
 
 			this.Invoke((MethodInvoker)delegate
 			{
-				this.lbl_files_to_be_repaired.Text = "0";
-				this.txt_repairing_file.Text ="";
 				this.lbl_files_to_be_repaired_static.Text = "Total number of file(s) repaired";	
 				this.lbl_files_to_be_repaired.Text = SourceFileName.Count.ToString();	
 				this.lbl_repairing_file_static.Text = "Total number of messages recovered :";	
@@ -2578,7 +2574,6 @@ namespace JalleLix
 		{
 			try
 			{	
-				m_dwStartPosition = 0;
 				// Every file is scanned from this fixed offset in 512-byte windows until a read
 				// returns 0 bytes.
 				m_dwStartPosition = 0x25C0;
@@ -2715,19 +2710,11 @@ namespace JalleLix
 				CountBytes=CountBytes+m_dwStartPosition;
 				m_CloseFile();
 
-				m_dwStartPosition = 0;
-
 				// The recovery folder created for this file is removed when no message was written
 				// into it.
 				if(FlagFolderNameDemo==1)
 				{
-					string[] DivideFolder = Directory.GetFiles(m_stFolderName);
-					int i=0;
-					foreach(string temp in DivideFolder)
-					{
-						i++;
-					}
-					if(i==0)
+					if(Directory.GetFiles(m_stFolderName).Length==0)
 					{
 						Directory.Delete(m_stFolderName);
 					}
@@ -2905,9 +2892,7 @@ namespace JalleLix
 		{
 			try
 			{
-				bool AvailabiltyPointer = alMsgOffset.Contains(PointerToDataBlock);
-			
-				if(AvailabiltyPointer)
+				if(alMsgOffset.Contains(PointerToDataBlock))
 				{
 					return 0;
 				}
@@ -3177,10 +3162,9 @@ namespace JalleLix
 				}
 				string Subject = new string(MsgStr);
 				Subject= "\\"+Subject;
-				string MessageFileName =null;
 				// MessageCount keeps names distinct when subjects repeat, e.g. "Hi1.EML" and
 				// "Hi2.EML". It restarts at 1 for every source file through Initializer.
-				MessageFileName = m_stFolderName+Subject+MessageCount+".EML";
+				string MessageFileName = m_stFolderName+Subject+MessageCount+".EML";
 				MessageCount++;
 
 				try
@@ -3194,7 +3178,6 @@ namespace JalleLix
 					MessageFileName = m_stFolderName+"\\File"+MessageCount+".EML";
 					fs = File.Create(MessageFileName);
 				}
-				MessageFileName = null;
 			}
 			catch(Exception ex)
 			{
