@@ -1561,9 +1561,8 @@ namespace JalleLix
 			{
 				if(SelectStep == 1)
 				{
-					// In effect this only requires at least one entry in SourceFileName. A chosen
-					// folder counts only once its .dbx files have been collected.
-					if(SourceFileName.Count < 1  && SourceFolderPath == "" || SourceFileName.Count < 1)
+					// A chosen folder counts only once its .dbx files have been collected.
+					if(SourceFileName.Count < 1)
 					{
 						MessageBox.Show("Please select a source file or folder","Information",MessageBoxButtons.OK ,MessageBoxIcon.Information);
 					}
@@ -2989,16 +2988,7 @@ namespace JalleLix
 
 							// Data starts 16 bytes after the block offset, past the header.
 							m_SetPointer(m_dwPointerToDataBlock+16);
-
-							if(m_wdSizeOfDataInside > m_dwSizeOfDataBlock)
-							{
-								m_bReadData(m_wdSizeOfDataInside);
-							
-							}
-							else
-							{
-								m_bReadData(m_wdSizeOfDataInside);
-							}
+							m_bReadData(m_wdSizeOfDataInside);
 
 							if(DemoRecoveredMessages < 4)
 							{
