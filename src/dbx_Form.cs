@@ -2700,7 +2700,10 @@ namespace JalleLix
 					// Only a changed percentage is sent to the UI thread, not every window.
 					if(CurrentPosition != progressBarcontrol.Value)
 					{
-						this.Invoke(new ProgressDelegate(SetProgress),new object[]{CurrentPosition});
+						this.Invoke((MethodInvoker)delegate
+						{
+							progressBarcontrol.Value = CurrentPosition;
+						});
 					}
 				}
 
@@ -2750,14 +2753,6 @@ namespace JalleLix
 				m_CloseFile();
 			}
 			FlagStopRepair = false;
-		}
-
-		delegate void ProgressDelegate(int Value);
-
-		// The progress bar is set on the UI thread, which owns it.
-		private void SetProgress(int Value)
-		{
-			progressBarcontrol.Value = Value;
 		}
 
 		delegate DialogResult MessageDelegate(string Text);
